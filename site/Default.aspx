@@ -1,10 +1,11 @@
 <%@ Page Language="C#" Inherits="EPiServer.PageBase" %>
+<%@ Import Namespace="EPiServer.DynamicContent" %>
 <script runat="server">
     protected void Page_Init(object sender, EventArgs e)
     {
-        EPiServer.Samples.RatingDC rating = new EPiServer.Samples.RatingDC();
-        if (rating.RendersWithControl)
-            RatingForm.Controls.Add(rating.GetControl(this));
+        IDynamicContent content = new EPiServer.Samples.RatingDC();
+        if (content.RendersWithControl)
+            RatingForm.Controls.Add(content.GetControl(this));
     }
 </script>
 <html>
