@@ -68,7 +68,7 @@ namespace EPiServer.Samples
             }
             set
             {
-                string[] values = value.Split('|');
+                string[] values = value.Split(new[] { '|' }, 2);
                 this.InstructionText = values[0];
                 this.PostRateText = values[1];
             }
